@@ -476,7 +476,7 @@ public class MotorBehaviour : MonoBehaviour {
 		}
 		if (collider.gameObject.name == "Trigger7a")
 		{
-			if(this.transform.eulerAngles.y<225 || this.transform.eulerAngles.y>45)
+			if(this.transform.eulerAngles.y<225 && this.transform.eulerAngles.y>45)
 			{
 				angle=90;
 			}
@@ -1335,7 +1335,7 @@ public class MotorBehaviour : MonoBehaviour {
 		}
 		if (collider.gameObject.name == "Trigger28")
 		{
-			if(this.transform.eulerAngles.y>60 || this.transform.eulerAngles.y<240)
+			if(this.transform.eulerAngles.y>60 && this.transform.eulerAngles.y<240)
 			{
 				trigger=35;
 				angle=150;

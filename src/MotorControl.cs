@@ -70,6 +70,7 @@ public class MotorControl : MonoBehaviour
 			var spring = col.suspensionSpring;
 			spring.spring = springs;
 			spring.damper = dampers;
+			col.suspensionSpring = spring;
 			// Set wheel radius
 			if (!AutomaticWheelRadius)
 				col.radius = wheelRadius;

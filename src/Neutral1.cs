@@ -502,7 +502,7 @@ public class Neutral1 : MonoBehaviour {
 		
 		if(collider.gameObject.name == "Trigger7a")
 		{
-			if (transform.eulerAngles.y<225 || transform.eulerAngles.y>45)
+			if (transform.eulerAngles.y<225 && transform.eulerAngles.y>45)
 			{
 				angle=90;
 			}
@@ -1378,7 +1378,7 @@ public class Neutral1 : MonoBehaviour {
 			
 		if( collider.gameObject.name == "Trigger28")
 		{
-			if (transform.eulerAngles.y>60 || transform.eulerAngles.y<240)
+			if (transform.eulerAngles.y>60 && transform.eulerAngles.y<240)
 			{
 					trigger =35;
 					angle =150;

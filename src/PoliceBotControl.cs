@@ -1154,7 +1154,7 @@ public class PoliceBotControl : MonoBehaviour {
 			}
 			if (collider.gameObject.name == "Trigger7a")
 			{
-				if (this.transform.eulerAngles.y < 225 || this.transform.eulerAngles.y > 45)
+				if (this.transform.eulerAngles.y < 225 && this.transform.eulerAngles.y > 45)
 				{
 					angle = 90;
 				}
@@ -2013,7 +2013,7 @@ public class PoliceBotControl : MonoBehaviour {
 			}
 			if (collider.gameObject.name == "Trigger28")
 			{
-				if (this.transform.eulerAngles.y > 60 || this.transform.eulerAngles.y < 240)
+				if (this.transform.eulerAngles.y > 60 && this.transform.eulerAngles.y < 240)
 				{
 					trigger = 35;
 					angle = 150;
