@@ -14,11 +14,6 @@ namespace UnityEngine
 			this.x = x;
 			this.y = y;
 		}
-
-		public override string ToString()
-		{
-			return "(" + x + ", " + y + ")";
-		}
 	}
 
 	public struct Vector3
@@ -47,11 +42,6 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d)
 		{
 			return new Vector3(a.x * d, a.y * d, a.z * d);
-		}
-
-		public override string ToString()
-		{
-			return "(" + x + ", " + y + ", " + z + ")";
 		}
 	}
 

@@ -22,7 +22,7 @@ static class Play
 	/// <summary>
 	/// The game's statics back at the values they had before the first test, then scene 0 and its first frame.
 	/// </summary>
-	public static void Menu()
+	public static void Menu(string prefsFile = null)
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		if (first == null)
@@ -46,17 +46,17 @@ static class Play
 		}
 		log = new StringWriter();
 		Console.SetOut(log);
-		Commands.Start(null);
+		Commands.Start(prefsFile);
 		Run("frames 1");
 	}
 
 	/// <summary>
-	/// From the menu, with every quest open, into lvl 1 to 6 through its menu button.
+	/// From the menu, with quests open up to lvl, into lvl 1 to 6 through its menu button.
 	/// </summary>
 	public static void Level(int lvl)
 	{
 		Menu();
-		CarControl.access = 6;
+		CarControl.access = lvl;
 		Run("tap " + new[] { "MenuQP", "MenuQC", "MenuQD", "MenuQP2", "MenuQC2", "MenuQD2" }[lvl - 1], "frames 1");
 	}
 
