@@ -8,7 +8,7 @@ namespace UnityEngine
 {
 	public static class Host
 	{
-		public class Invocation
+		internal class Invocation
 		{
 			public MonoBehaviour target;
 			public string method;
@@ -60,7 +60,6 @@ namespace UnityEngine
 			float scaled = delta * Time.timeScale;
 			Time.deltaTime = scaled;
 			clock += (double)delta * Time.timeScale;
-			Time.time = (float)clock;
 			Time.timeSinceLevelLoad += scaled;
 
 			foreach (MonoBehaviour b in Scripts())
@@ -86,7 +85,7 @@ namespace UnityEngine
 			Call("Update");
 			foreach (Invocation i in invokes.ToArray())
 			{
-				if (i.due <= clock + 1e-3 && invokes.Contains(i) && i.target)
+				if (i.due <= clock + 1e-3 && invokes.Contains(i))
 				{
 					if (i.rate > 0)
 					{
@@ -124,7 +123,6 @@ namespace UnityEngine
 			Application.quitRequested = false;
 			Time.timeScale = 1;
 			clock = 0;
-			Time.time = 0;
 			Time.timeSinceLevelLoad = 0;
 			Input.Reset();
 			PlayerPrefs.filePath = null;

@@ -11,7 +11,6 @@ namespace UnityEngine
 		public static float timeScale = 1;
 		public static float fixedDeltaTime = 0.02f;
 		public static float deltaTime { get; internal set; }
-		public static float time { get; internal set; }
 		public static float timeSinceLevelLoad { get; internal set; }
 	}
 
