@@ -1,6 +1,6 @@
 // Stand-in for Unity 4's UnityEngine (not the engine): the immediate-mode GUI. Nothing is drawn:
-// each call is kept in Host.guiDraws for the host to print, and GUI.Button answers this frame's
-// click (Input.guiClick).
+// each call is kept in Host.guiDraws for the host to print, and the first GUI.Button under this
+// frame's click (Input.guiClick) takes it.
 namespace UnityEngine
 {
 	public class GUIStyleState
@@ -23,7 +23,12 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
 			Record("Button", position, style.normal.background);
-			return Input.guiClick.HasValue && position.Contains(Input.guiClick.Value);
+			bool hit = Input.guiClick.HasValue && position.Contains(Input.guiClick.Value);
+			if (hit)
+			{
+				Input.guiClick = null;
+			}
+			return hit;
 		}
 
 		public static void Box(Rect position, string text)

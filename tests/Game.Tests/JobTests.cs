@@ -212,7 +212,9 @@ public class LevelJobTests
 		Assert.False(Pause.pause);
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Play.Get<AudioSource>("audio3").isPlaying);
-		Play.Run("key Escape 1", "click 5", "frames 1");
+		Play.Run("key Escape 1", "click 2", "key Escape 1");
+		Assert.True(Play.Get<AudioSource>("audio3").isPlaying);
+		Play.Run("frames 1", "key Escape 1", "click 5", "frames 1");
 		Assert.Equal(0, Application.loadedLevel);
 
 		Play.Race(2);
