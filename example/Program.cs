@@ -114,7 +114,8 @@ public static class Commands
 
 	/// <summary>
 	/// The loaded scene, the time scale, every GUIText, the last frame's GUI draws, the enabled
-	/// cameras, the lights, the audio that is playing, and each wheel collider's torques and steer.
+	/// cameras, the lights, the audio that is playing with its pitch and volume, and each wheel
+	/// collider's torques and steer.
 	/// </summary>
 	public static string Show()
 	{
@@ -144,7 +145,7 @@ public static class Commands
 			AudioSource audio = o.GetComponent<AudioSource>();
 			if (audio && audio.isPlaying)
 			{
-				playing.Add(o.name);
+				playing.Add(o.name + " pitch " + Mathf.Round(audio.pitch * 100) / 100 + " volume " + audio.volume);
 			}
 			WheelCollider wheel = o.GetComponent<WheelCollider>();
 			if (wheel && o.transform.parent)

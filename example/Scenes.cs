@@ -69,12 +69,13 @@ public static class Scenes
 		car.backView = Button("backView", 0.25f, 0.1f, 0.08f);
 		car.pause = Button("pause", 0.95f, 0.08f, 0.08f);
 
-		GameObject audio = Car("Pause", new Vector3(), "audio1", "audio2", "audio3", "audio4");
+		GameObject audio = Car("Pause", new Vector3(), "audio2", "audio3", "audio4");
 		Pause pause = audio.AddComponent<Pause>();
 		Wire(pause, audio);
+		pause.audio1 = player;
 		pause.p = car.pause;
 		pause.Go = Button("Go", 0.5f, 0.5f, 0.15f);
-		foreach (GameObject source in new[] { pause.audio1, pause.audio2, pause.audio3, pause.audio4 })
+		foreach (GameObject source in new[] { pause.audio2, pause.audio3, pause.audio4 })
 		{
 			source.AddComponent<AudioSource>();
 		}

@@ -38,12 +38,12 @@ public class JobTests
 
 		Play.Run("tap Go", "frames 1");
 		Assert.Equal(1, Time.timeScale);
-		Assert.Equal("audio1 audio3", Playing());
+		Assert.Equal("Player audio3", Playing());
 		Assert.False(CarControl.start);
 
 		Play.Run("axis 1", "frames 60");
 		Assert.True(CarControl.start);
-		Assert.Equal("audio1 audio2 audio3 audio4", Playing());
+		Assert.Equal("Player audio2 audio3 audio4", Playing());
 		Assert.True(Timer.siren);
 	}
 
@@ -53,6 +53,7 @@ public class JobTests
 		Play.Race(1);
 		Play.Run("velocity Player 0 0 10", "axis 0.5", "frames 2");
 		Assert.Equal(30, Play.Get<WheelCollider>("CBL").motorTorque);
+		Assert.True(Play.Get<AudioSource>("Player").isPlaying);
 		Assert.Equal(1 + 10f / 30, Play.Get<AudioSource>("Player").pitch, 3);
 		Assert.Equal(0.35f, Play.Get<AudioSource>("Player").volume);
 
@@ -111,7 +112,7 @@ public class JobTests
 	private static string Playing()
 	{
 		string playing = "";
-		foreach (string name in new[] { "audio1", "audio2", "audio3", "audio4" })
+		foreach (string name in new[] { "Player", "audio2", "audio3", "audio4" })
 		{
 			playing += Play.Get<AudioSource>(name).isPlaying ? " " + name : "";
 		}
