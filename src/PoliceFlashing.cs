@@ -43,12 +43,12 @@ public class PoliceFlashing : MonoBehaviour
 		{
 		if (gameObject.name == "Po2") light.intensity = 0;
 		}
-		// "Po" is also set above. This later block wins, so "Po" follows PoliceBotControl2.back.
-		if (PoliceBotControl2.back)
+		// In scene 2 (lvl 2/5) "Po" follows PoliceBotControl2.back; in scene 1 only the block above sets it.
+		if (PoliceBotControl2.back && (CarControl.lvl == 2 || CarControl.lvl == 5))
 		{
         if (gameObject.name == "Po") light.intensity = 8;
         }
-		else
+		else if (CarControl.lvl == 2 || CarControl.lvl == 5)
 		{
 		if (gameObject.name == "Po") light.intensity = 0;
 		}

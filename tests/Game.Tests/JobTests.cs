@@ -248,6 +248,10 @@ public class LevelJobTests
 		Assert.Equal(8, Play.Get<Light>("Pl").intensity);
 		Play.Run("frames 1");
 		Assert.Equal(0, Play.Get<Light>("Pl").intensity);
+		Play.Run("velocity Police 0 0 5", "frames 2", "velocity Police 0 0 0", "frames 1");
+		Assert.Equal(8, Play.Get<Light>("Po").intensity);
+		Play.Run("velocity Police 0 0 10", "frames 1");
+		Assert.Equal(0, Play.Get<Light>("Po").intensity);
 
 		Play.Run("place Player 0 -0.02 25 0", "frames 460");
 		Assert.Equal(0, Play.Get<Light>("Redlight").intensity + Play.Get<Light>("Bluelight").intensity);
