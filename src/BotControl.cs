@@ -1385,11 +1385,11 @@ public class BotControl : MonoBehaviour {
 			}
 			if (trigger == 23) {
 				steer = 0;
-				if (transform.eulerAngles.y < angle - 180 + ang)
-					if (transform.eulerAngles.y > angle + ang + o)
-						steer = -1;
-				if (transform.eulerAngles.y >= angle - 180 + ang || transform.eulerAngles.y < angle + ang - o)
-					steer = 1;
+				if (transform.eulerAngles.y < angle - 180 + ang || transform.eulerAngles.y > angle + ang + o)
+					steer = -1;
+				if (transform.eulerAngles.y >= angle - 180 + ang)
+					if (transform.eulerAngles.y < angle + ang - o)
+						steer = 1;
 			}
 		}
 
@@ -1404,22 +1404,22 @@ public class BotControl : MonoBehaviour {
 			}
 			if (trigger == 23) {
 				steer = 0;
-				if (transform.eulerAngles.y < angle - 180 - ang)
-					if (transform.eulerAngles.y > angle - ang + o)
-						steer = -1;
-				if (transform.eulerAngles.y >= angle - 180 - ang || transform.eulerAngles.y < angle - ang - o)
-					steer = 1;
+				if (transform.eulerAngles.y < angle - 180 - ang || transform.eulerAngles.y > angle - ang + o)
+					steer = -1;
+				if (transform.eulerAngles.y >= angle - 180 - ang)
+					if (transform.eulerAngles.y < angle - ang - o)
+						steer = 1;
 			}
 		}
 
 		if (coll.gameObject.name == "Cube30") {
 			if (trigger == 5) {
 				steer = 0;
-				if (transform.eulerAngles.y > angle + 180 - ang)
-					if (transform.eulerAngles.y < angle - ang - o)
-						steer = 1;
-				if (transform.eulerAngles.y <= angle + 180 - ang || transform.eulerAngles.y > angle - ang + o)
-					steer = -1;
+				if (transform.eulerAngles.y > angle + 180 - ang || transform.eulerAngles.y < angle - ang - o)
+					steer = 1;
+				if (transform.eulerAngles.y <= angle + 180 - ang)
+					if (transform.eulerAngles.y > angle - ang + o)
+						steer = -1;
 			}
 			if (trigger == 24) {
 				steer = 0;
@@ -1444,7 +1444,7 @@ public class BotControl : MonoBehaviour {
 				steer = 0;
 				if (transform.eulerAngles.y < angle - 180 - ang || transform.eulerAngles.y > angle - ang + o)
 					steer = -1;
-				if (transform.eulerAngles.y >= 180 - ang - angle)
+				if (transform.eulerAngles.y >= angle - 180 - ang)
 					if (transform.eulerAngles.y < angle - ang - o)
 						steer = 1;
 			}
@@ -1537,11 +1537,11 @@ public class BotControl : MonoBehaviour {
 			}
 			if (trigger == 7) {
 				steer = 0;
-				if (transform.eulerAngles.y < angle - 180 + ang)
-					if (transform.eulerAngles.y > angle + ang + o)
-						steer = -1;
-				if (transform.eulerAngles.y >= angle - 180 + ang || transform.eulerAngles.y < angle + ang - o)
-					steer = 1;
+				if (transform.eulerAngles.y < angle - 180 + ang || transform.eulerAngles.y > angle + ang + o)
+					steer = -1;
+				if (transform.eulerAngles.y >= angle - 180 + ang)
+					if (transform.eulerAngles.y < angle + ang - o)
+						steer = 1;
 			}
 
 		}
@@ -1555,14 +1555,12 @@ public class BotControl : MonoBehaviour {
 						steer = -1;
 			}
 			if (trigger == 7) {
-				// In this handler the signs are the reverse of the trigger 7 handler in Cube8.
-				// Inside either band, steer goes the opposite way to Cube8.
 				steer = 0;
-				if (transform.eulerAngles.y < angle - 180 - ang)
-					if (transform.eulerAngles.y > angle - ang + o)
-						steer = 1;
-				if (transform.eulerAngles.y >= angle - 180 - ang || transform.eulerAngles.y < angle - ang - o)
+				if (transform.eulerAngles.y < angle - 180 - ang || transform.eulerAngles.y > angle - ang + o)
 					steer = -1;
+				if (transform.eulerAngles.y >= angle - 180 - ang)
+					if (transform.eulerAngles.y < angle - ang - o)
+						steer = 1;
 			}
 		}
 
@@ -1579,7 +1577,7 @@ public class BotControl : MonoBehaviour {
 				steer = 0;
 				if (transform.eulerAngles.y < angle + 180 - ang || transform.eulerAngles.y > 360 - ang + angle + o)
 					steer = -1;
-				if (transform.eulerAngles.y >= angle + 180 + ang)
+				if (transform.eulerAngles.y >= angle + 180 - ang)
 					if (transform.eulerAngles.y < 360 - ang + angle - o)
 						steer = 1;
 			}
@@ -1596,10 +1594,10 @@ public class BotControl : MonoBehaviour {
 			}
 			if (trigger == 26) {
 				steer = 0;
-				if (transform.eulerAngles.y < angle - 180 + ang)
+				if (transform.eulerAngles.y < angle + 180 + ang)
 					if (transform.eulerAngles.y > angle + ang + o)
 						steer = -1;
-				if (transform.eulerAngles.y >= angle - 180 + ang || transform.eulerAngles.y < angle + ang - o)
+				if (transform.eulerAngles.y >= angle + 180 + ang || transform.eulerAngles.y < angle + ang - o)
 					steer = 1;
 			}
 		}
@@ -1728,11 +1726,11 @@ public class BotControl : MonoBehaviour {
 			}
 			if (trigger == 11) {
 				steer = 0;
-				if (transform.eulerAngles.y < angle - 180 + ang)
-					if (transform.eulerAngles.y > angle + ang + o)
-						steer = -1;
-				if (transform.eulerAngles.y >= angle - 180 + ang || transform.eulerAngles.y < angle + ang - o)
-					steer = 1;
+				if (transform.eulerAngles.y < angle - 180 + ang || transform.eulerAngles.y > angle + ang + o)
+					steer = -1;
+				if (transform.eulerAngles.y >= angle - 180 + ang)
+					if (transform.eulerAngles.y < angle + ang - o)
+						steer = 1;
 			}
 		}
 
@@ -1747,11 +1745,11 @@ public class BotControl : MonoBehaviour {
 			}
 			if (trigger == 11) {
 				steer = 0;
-				if (transform.eulerAngles.y < angle - 180 - ang)
-					if (transform.eulerAngles.y > angle - ang + o)
-						steer = -1;
-				if (transform.eulerAngles.y >= angle - 180 - ang || transform.eulerAngles.y < angle - ang - o)
-					steer = 1;
+				if (transform.eulerAngles.y < angle - 180 - ang || transform.eulerAngles.y > angle - ang + o)
+					steer = -1;
+				if (transform.eulerAngles.y >= angle - 180 - ang)
+					if (transform.eulerAngles.y < angle - ang - o)
+						steer = 1;
 			}
 		}
 

@@ -1898,13 +1898,13 @@ public class MotorBehaviour : MonoBehaviour {
 			if(trigger==23)
 			{
 				MotorControl.steer=0;
-				if(transform.eulerAngles.y<angle-180+ang && transform.eulerAngles.y>angle+ang+o)
+				if(transform.eulerAngles.y<angle-180+ang || transform.eulerAngles.y>angle+ang+o)
 				{
 					MotorControl.steer=-1;
 				}
 				else
 				{
-					if(transform.eulerAngles.y<angle+ang-o || transform.eulerAngles.y>=angle-180+ang)
+					if(transform.eulerAngles.y<angle+ang-o && transform.eulerAngles.y>=angle-180+ang)
 					{
 						MotorControl.steer=1;
 					}
@@ -1932,13 +1932,13 @@ public class MotorBehaviour : MonoBehaviour {
 			if(trigger==23)
 			{
 				MotorControl.steer=0;
-				if(transform.eulerAngles.y<angle-180-ang && transform.eulerAngles.y>angle-ang+o)
+				if(transform.eulerAngles.y<angle-180-ang || transform.eulerAngles.y>angle-ang+o)
 				{
 					MotorControl.steer=-1;
 				}
 				else
 				{
-					if(transform.eulerAngles.y<angle-ang-o || transform.eulerAngles.y>=angle-180-ang)
+					if(transform.eulerAngles.y<angle-ang-o && transform.eulerAngles.y>=angle-180-ang)
 					{
 						MotorControl.steer=1;
 					}
@@ -1952,13 +1952,13 @@ public class MotorBehaviour : MonoBehaviour {
 			if(trigger==5)
 			{
 				MotorControl.steer=0;
-				if(transform.eulerAngles.y>angle+180-ang && transform.eulerAngles.y<angle-ang-o)
+				if(transform.eulerAngles.y>angle+180-ang || transform.eulerAngles.y<angle-ang-o)
 				{
 					MotorControl.steer=1;
 				}
 				else
 				{
-					if(transform.eulerAngles.y>angle-ang+o || transform.eulerAngles.y<=angle+180-ang)
+					if(transform.eulerAngles.y>angle-ang+o && transform.eulerAngles.y<=angle+180-ang)
 					{
 						MotorControl.steer=-1;
 					}
@@ -2006,9 +2006,7 @@ public class MotorBehaviour : MonoBehaviour {
 				{
 					MotorControl.steer=-1;
 				}
-				// This branch uses two independent ifs rather than an else, so when both ranges
-				// match, the +1 set second wins.
-				if(transform.eulerAngles.y>=180-ang-angle && transform.eulerAngles.y<angle-ang-o)
+				if(transform.eulerAngles.y>=angle-180-ang && transform.eulerAngles.y<angle-ang-o)
 				{
 					MotorControl.steer=1;
 				}
@@ -2173,13 +2171,13 @@ public class MotorBehaviour : MonoBehaviour {
 			if(trigger==7)
 			{
 				MotorControl.steer=0;
-				if(transform.eulerAngles.y<angle-180+ang && transform.eulerAngles.y>angle+ang+o)
+				if(transform.eulerAngles.y<angle-180+ang || transform.eulerAngles.y>angle+ang+o)
 				{
 					MotorControl.steer=-1;
 				}
 				else
 				{
-					if(transform.eulerAngles.y<angle+ang-o || transform.eulerAngles.y>=angle-180+ang)
+					if(transform.eulerAngles.y<angle+ang-o && transform.eulerAngles.y>=angle-180+ang)
 					{
 						MotorControl.steer=1;
 					}
@@ -2208,13 +2206,13 @@ public class MotorBehaviour : MonoBehaviour {
 			if(trigger==7)
 			{
 				MotorControl.steer=0;
-				if(transform.eulerAngles.y<angle-180-ang && transform.eulerAngles.y>angle-ang+o)
+				if(transform.eulerAngles.y>=angle-180-ang && transform.eulerAngles.y<angle-ang-o)
 				{
 					MotorControl.steer=1;
 				}
 				else
 				{
-					if(transform.eulerAngles.y<angle-ang-o || transform.eulerAngles.y>=angle-180-ang)
+					if(transform.eulerAngles.y>angle-ang+o || transform.eulerAngles.y<angle-180-ang)
 					{
 						MotorControl.steer=-1;
 					}
@@ -2250,7 +2248,7 @@ public class MotorBehaviour : MonoBehaviour {
 				}
 				else
 				{
-					if(transform.eulerAngles.y>=angle+180+ang && transform.eulerAngles.y<(360-ang+angle-o))
+					if(transform.eulerAngles.y>=angle+180-ang && transform.eulerAngles.y<(360-ang+angle-o))
 					{
 						MotorControl.steer=1;
 					}
@@ -2279,13 +2277,13 @@ public class MotorBehaviour : MonoBehaviour {
 			if(trigger==26)
 			{
 				MotorControl.steer=0;
-				if(transform.eulerAngles.y<angle-180+ang && transform.eulerAngles.y>angle+ang+o)
+				if(transform.eulerAngles.y<angle+180+ang && transform.eulerAngles.y>angle+ang+o)
 				{
 					MotorControl.steer=-1;
 				}
 				else
 				{
-					if(transform.eulerAngles.y<angle+ang-o || transform.eulerAngles.y>=angle-180+ang)
+					if(transform.eulerAngles.y<angle+ang-o || transform.eulerAngles.y>=angle+180+ang)
 					{
 						MotorControl.steer=1;
 					}
@@ -2524,13 +2522,13 @@ public class MotorBehaviour : MonoBehaviour {
 			if(trigger==11)
 			{
 				MotorControl.steer=0;
-				if(transform.eulerAngles.y<angle-180+ang && transform.eulerAngles.y>angle+ang+o)
+				if(transform.eulerAngles.y<angle-180+ang || transform.eulerAngles.y>angle+ang+o)
 				{
 					MotorControl.steer=-1;
 				}
 				else
 				{
-					if(transform.eulerAngles.y<angle+ang-o || transform.eulerAngles.y>=angle-180+ang)
+					if(transform.eulerAngles.y<angle+ang-o && transform.eulerAngles.y>=angle-180+ang)
 					{
 						MotorControl.steer=1;
 					}
@@ -2559,13 +2557,13 @@ public class MotorBehaviour : MonoBehaviour {
 			if(trigger==11)
 			{
 				MotorControl.steer=0;
-				if(transform.eulerAngles.y<angle-180-ang && transform.eulerAngles.y>angle-ang+o)
+				if(transform.eulerAngles.y<angle-180-ang || transform.eulerAngles.y>angle-ang+o)
 				{
 					MotorControl.steer=-1;
 				}
 				else
 				{
-					if(transform.eulerAngles.y<angle-ang-o || transform.eulerAngles.y>=angle-180-ang)
+					if(transform.eulerAngles.y<angle-ang-o && transform.eulerAngles.y>=angle-180-ang)
 					{
 						MotorControl.steer=1;
 					}

@@ -2236,25 +2236,25 @@ public class Neutral1 : MonoBehaviour {
 							{
 										steer=0;
 
-										if (transform.eulerAngles.y < angle - 180 + ang)
+										if (transform.eulerAngles.y >= angle - 180 + ang)
 
 										{
 
-										 if (transform.eulerAngles.y > angle + ang+o)
+										 if (transform.eulerAngles.y < angle + ang-o)
 
 										 {
 
-										  steer = -1;
+										  steer = 1;
 
 										 }
 
 										}
 
-										  if (transform.eulerAngles.y >= angle - 180 + ang || transform.eulerAngles.y < angle + ang-o)
+										  if (transform.eulerAngles.y < angle - 180 + ang || transform.eulerAngles.y > angle + ang+o)
 
 										 {
 
-											 steer = 1;
+											 steer = -1;
 
 										 }
 
@@ -2297,22 +2297,22 @@ public class Neutral1 : MonoBehaviour {
 					{
 						steer=0;
 
-						if (transform.eulerAngles.y < (angle - 180 - ang)) 
+						if (transform.eulerAngles.y >= angle - 180 - ang) 
 						{
 
-						 if (transform.eulerAngles.y > (angle - ang+o))
+						 if (transform.eulerAngles.y < (angle - ang-o))
 						 {
 
-						  steer = -1;
+						  steer = 1;
 
 						 }
 						}
 
-						 if (transform.eulerAngles.y >= angle - 180 - ang || transform.eulerAngles.y < (angle - ang-o))
+						 if (transform.eulerAngles.y < (angle - 180 - ang) || transform.eulerAngles.y > (angle - ang+o))
 						
 						{
 
-						  steer = 1;
+						  steer = -1;
 
 						}
 					}
@@ -2328,25 +2328,25 @@ public class Neutral1 : MonoBehaviour {
 					{
 						steer=0;
 
-						if(transform.eulerAngles.y > angle+180-ang) 
+						if(transform.eulerAngles.y <= angle + 180 - ang) 
 
 						{
 
-						 if (transform.eulerAngles.y < (angle - ang-o))
+						 if (transform.eulerAngles.y > angle - ang+o)
 
 						 {
 
-						  steer = 1;
+						  steer = -1;
 
 						 }
 
 						}
 
-						  if (transform.eulerAngles.y <= angle + 180 - ang || transform.eulerAngles.y > angle - ang+o)
+						  if (transform.eulerAngles.y > angle+180-ang || transform.eulerAngles.y < (angle - ang-o))
 
 						{
 
-							steer = -1;
+							steer = 1;
 
 						}
 						
@@ -2424,7 +2424,7 @@ public class Neutral1 : MonoBehaviour {
 
 						}
 
-						  if (transform.eulerAngles.y >= 180-ang-angle)
+						  if (transform.eulerAngles.y >= angle-180-ang)
 						  
 						 {
 
@@ -2729,25 +2729,25 @@ public class Neutral1 : MonoBehaviour {
 					{
 						steer=0;
 
-						if (transform.eulerAngles.y < angle - 180 + ang) 
+						if (transform.eulerAngles.y >= (angle  - 180 + ang)) 
 
 						  {
 
-							 if (transform.eulerAngles.y > angle + ang+o)
+							 if (transform.eulerAngles.y < angle + ang-o)
 
 							   {
 
-								 steer = -1; 
+								 steer = 1; 
 
 							   }
 
 						 }
 
-						 if (transform.eulerAngles.y >= (angle  - 180 + ang) || transform.eulerAngles.y < angle + ang-o)
+						 if (transform.eulerAngles.y < angle - 180 + ang || transform.eulerAngles.y > angle + ang+o)
 
 						{
 
-							steer = 1;
+							steer = -1;
 
 						}
 
@@ -2794,10 +2794,10 @@ public class Neutral1 : MonoBehaviour {
 					{
 						steer=0;
 
-						if (transform.eulerAngles.y < angle - 180 - ang) 
+						if (transform.eulerAngles.y >= angle - 180 - ang) 
 
 						  {
-							if (transform.eulerAngles.y > angle - ang+o)
+							if (transform.eulerAngles.y < (angle - ang-o))
 							 {
 
 							   steer = 1;
@@ -2806,7 +2806,7 @@ public class Neutral1 : MonoBehaviour {
 
 						 }
 
-						   if (transform.eulerAngles.y >= angle - 180 - ang || transform.eulerAngles.y < (angle - ang-o))
+						   if (transform.eulerAngles.y < angle - 180 - ang || transform.eulerAngles.y > angle - ang+o)
 
 						{
 
@@ -2864,7 +2864,7 @@ public class Neutral1 : MonoBehaviour {
 
 						}
 
-						  if (transform.eulerAngles.y >= angle + 180 + ang)
+						  if (transform.eulerAngles.y >= angle + 180 - ang)
 
 						 {
 
@@ -2918,7 +2918,7 @@ public class Neutral1 : MonoBehaviour {
 					{
 						steer=0;
 
-						if (transform.eulerAngles.y < (angle - 180 + ang)) 
+						if (transform.eulerAngles.y < (angle + 180 + ang)) 
 
 						{
 
@@ -2932,7 +2932,7 @@ public class Neutral1 : MonoBehaviour {
 
 						}
 
-						   if (transform.eulerAngles.y >= angle - 180 + ang || transform.eulerAngles.y < angle + ang-o)
+						   if (transform.eulerAngles.y >= angle + 180 + ang || transform.eulerAngles.y < angle + ang-o)
 						
 						{
 
@@ -3353,25 +3353,25 @@ public class Neutral1 : MonoBehaviour {
 
 						steer =0;
 
-						if (transform.eulerAngles.y < angle - 180 + ang) 
+						if (transform.eulerAngles.y >= angle - 180 + ang) 
 
 						{
 
-						 if (transform.eulerAngles.y > angle + ang+o)
+						 if (transform.eulerAngles.y < angle + ang-o)
 
 						 {
 
-						  steer = -1;
+						  steer = 1;
 
 						 }
 
 						}
 
-						  if (transform.eulerAngles.y >= angle - 180 + ang || transform.eulerAngles.y < angle + ang-o)
+						  if (transform.eulerAngles.y < angle - 180 + ang || transform.eulerAngles.y > angle + ang+o)
 
 						 {
 
-							 steer = 1;
+							 steer = -1;
 
 						 }
 
@@ -3420,25 +3420,25 @@ public class Neutral1 : MonoBehaviour {
 				{
 					steer=0;
 
-					if (transform.eulerAngles.y < angle - 180 - ang)
+					if (transform.eulerAngles.y >= angle - 180 - ang)
 
 					{
 
-						if (transform.eulerAngles.y > angle - ang+o)
+						if (transform.eulerAngles.y < angle - ang-o)
 
 						{
 
-							steer = -1; 
+							steer = 1; 
 
 						}
 
 					}
 
-					if (transform.eulerAngles.y >= angle - 180 - ang || transform.eulerAngles.y < angle - ang-o)
+					if (transform.eulerAngles.y < angle - 180 - ang || transform.eulerAngles.y > angle - ang+o)
 
 					{
 
-						steer = 1; 
+						steer = -1; 
 
 					}
 

@@ -1969,16 +1969,16 @@ public class Neutral2 : MonoBehaviour
 			if (trigger == 23)
 			{
 				steer = 0f;
-				if (transform.eulerAngles.y < angle - 180f + ang)
+				if (transform.eulerAngles.y >= angle - 180f + ang)
 				{
-					if (transform.eulerAngles.y > angle + ang + o)
+					if (transform.eulerAngles.y < angle + ang - o)
 					{
-						steer = -1f;
+						steer = 1f;
 					}
 				}
-				if (transform.eulerAngles.y >= angle - 180f + ang || transform.eulerAngles.y < angle + ang - o)
+				if (transform.eulerAngles.y < angle - 180f + ang || transform.eulerAngles.y > angle + ang + o)
 				{
-					steer = 1f;
+					steer = -1f;
 				}
 			}
 		}
@@ -2003,16 +2003,16 @@ public class Neutral2 : MonoBehaviour
 			if (trigger == 23)
 			{
 				steer = 0f;
-				if (transform.eulerAngles.y < angle - 180f - ang)
+				if (transform.eulerAngles.y >= angle - 180f - ang)
 				{
-					if (transform.eulerAngles.y > angle - ang + o)
+					if (transform.eulerAngles.y < angle - ang - o)
 					{
-						steer = -1f;
+						steer = 1f;
 					}
 				}
-				if (transform.eulerAngles.y >= angle - 180f - ang || transform.eulerAngles.y < angle - ang - o)
+				if (transform.eulerAngles.y < angle - 180f - ang || transform.eulerAngles.y > angle - ang + o)
 				{
-					steer = 1f;
+					steer = -1f;
 				}
 			}
 		}
@@ -2021,16 +2021,16 @@ public class Neutral2 : MonoBehaviour
 			if (trigger == 5)
 			{
 				steer = 0f;
-				if (transform.eulerAngles.y > angle + 180f - ang)
+				if (transform.eulerAngles.y <= angle + 180f - ang)
 				{
-					if (transform.eulerAngles.y < angle - ang - o)
+					if (transform.eulerAngles.y > angle - ang + o)
 					{
-						steer = 1f;
+						steer = -1f;
 					}
 				}
-				if (transform.eulerAngles.y <= angle + 180f - ang || transform.eulerAngles.y > angle - ang + o)
+				if (transform.eulerAngles.y > angle + 180f - ang || transform.eulerAngles.y < angle - ang - o)
 				{
-					steer = -1f;
+					steer = 1f;
 				}
 			}
 
@@ -2075,7 +2075,7 @@ public class Neutral2 : MonoBehaviour
 				{
 					steer = -1f;
 				}
-				if (transform.eulerAngles.y >= 180f - ang - angle)
+				if (transform.eulerAngles.y >= angle - 180f - ang)
 				{
 					if (transform.eulerAngles.y < angle - ang - o)
 					{
@@ -2241,16 +2241,16 @@ public class Neutral2 : MonoBehaviour
 			if (trigger == 7)
 			{
 				steer = 0f;
-				if (transform.eulerAngles.y < angle - 180f + ang)
+				if (transform.eulerAngles.y >= angle - 180f + ang)
 				{
-					if (transform.eulerAngles.y > angle + ang + o)
+					if (transform.eulerAngles.y < angle + ang - o)
 					{
-						steer = -1f;
+						steer = 1f;
 					}
 				}
-				if (transform.eulerAngles.y >= angle - 180f + ang || transform.eulerAngles.y < angle + ang - o)
+				if (transform.eulerAngles.y < angle - 180f + ang || transform.eulerAngles.y > angle + ang + o)
 				{
-					steer = 1f;
+					steer = -1f;
 				}
 			}
 		}
@@ -2275,14 +2275,14 @@ public class Neutral2 : MonoBehaviour
 			if (trigger == 7)
 			{
 				steer = 0f;
-				if (transform.eulerAngles.y < angle - 180f - ang)
+				if (transform.eulerAngles.y >= angle - 180f - ang)
 				{
-					if (transform.eulerAngles.y > angle - ang + o)
+					if (transform.eulerAngles.y < angle - ang - o)
 					{
 						steer = 1f;
 					}
 				}
-				if (transform.eulerAngles.y >= angle - 180f - ang || transform.eulerAngles.y < angle - ang - o)
+				if (transform.eulerAngles.y < angle - 180f - ang || transform.eulerAngles.y > angle - ang + o)
 				{
 					steer = -1f;
 				}
@@ -2313,7 +2313,7 @@ public class Neutral2 : MonoBehaviour
 				{
 					steer = -1f;
 				}
-				if (transform.eulerAngles.y >= angle + 180f + ang)
+				if (transform.eulerAngles.y >= angle + 180f - ang)
 				{
 					if (transform.eulerAngles.y < 360f - ang + angle - o)
 					{
@@ -2343,14 +2343,14 @@ public class Neutral2 : MonoBehaviour
 			if (trigger == 26)
 			{
 				steer = 0f;
-				if (transform.eulerAngles.y < angle - 180f + ang)
+				if (transform.eulerAngles.y < angle + 180f + ang)
 				{
 					if (transform.eulerAngles.y > angle + ang + o)
 					{
 						steer = -1f;
 					}
 				}
-				if (transform.eulerAngles.y >= angle - 180f + ang || transform.eulerAngles.y < angle + ang - o)
+				if (transform.eulerAngles.y >= angle + 180f + ang || transform.eulerAngles.y < angle + ang - o)
 				{
 					steer = 1f;
 				}
@@ -2581,16 +2581,16 @@ public class Neutral2 : MonoBehaviour
 			if (trigger == 11)
 			{
 				steer = 0f;
-				if (transform.eulerAngles.y < angle - 180f + ang)
+				if (transform.eulerAngles.y >= angle - 180f + ang)
 				{
-					if (transform.eulerAngles.y > angle + ang + o)
+					if (transform.eulerAngles.y < angle + ang - o)
 					{
-						steer = -1f;
+						steer = 1f;
 					}
 				}
-				if (transform.eulerAngles.y >= angle - 180f + ang || transform.eulerAngles.y < angle + ang - o)
+				if (transform.eulerAngles.y < angle - 180f + ang || transform.eulerAngles.y > angle + ang + o)
 				{
-					steer = 1f;
+					steer = -1f;
 				}
 			}
 		}
@@ -2615,16 +2615,16 @@ public class Neutral2 : MonoBehaviour
 			if (trigger == 11)
 			{
 				steer = 0f;
-				if (transform.eulerAngles.y < angle - 180f - ang)
+				if (transform.eulerAngles.y >= angle - 180f - ang)
 				{
-					if (transform.eulerAngles.y > angle - ang + o)
+					if (transform.eulerAngles.y < angle - ang - o)
 					{
-						steer = -1f;
+						steer = 1f;
 					}
 				}
-				if (transform.eulerAngles.y >= angle - 180f - ang || transform.eulerAngles.y < angle - ang - o)
+				if (transform.eulerAngles.y < angle - 180f - ang || transform.eulerAngles.y > angle - ang + o)
 				{
-					steer = 1f;
+					steer = -1f;
 				}
 			}
 		}

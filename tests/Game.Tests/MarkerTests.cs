@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -28,6 +30,37 @@ public class MarkerTests
 			{
 				Assert.Equal(motor.dampers, o.GetComponent<WheelCollider>().suspensionSpring.damper);
 				Assert.Equal(motor.springs, o.GetComponent<WheelCollider>().suspensionSpring.spring);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Inside a turn volume a car steers toward its route's heading turned by 30°, the short way
+	/// round, from either side. A row: the marker that sets the route, the volume, a yaw, the steer.
+	/// </summary>
+	[Fact]
+	public void TurnVolumesSteerTowardTheirAimFromEitherSide()
+	{
+		string[] rows =
+		{
+			"Trigger37 Cube30 30 1", "Trigger37 Cube30 60 -1", "Triggerl1 Cube13 0 1", "Triggerl1 Cube13 60 -1",
+			"Triggerl2 Cube7 200 1", "Triggerl2 Cube7 280 -1", "Triggerl2 Cube8 250 1", "Triggerl2 Cube8 330 -1",
+			"Trigger44 Cube21 250 1", "Trigger44 Cube21 330 -1", "Trigger44 Cube22 300 1", "Trigger44 Cube22 20 -1",
+			"Trigger1 Cube27 300 1", "Trigger1 Cube27 20 -1", "Trigger1 Cube28 250 1", "Trigger1 Cube28 330 -1",
+		};
+		Dictionary<string, Func<float>> steer = new Dictionary<string, Func<float>>
+		{
+			{ "Bot", () => BotControl.steer }, { "Neutral1", () => Neutral1.steer }, { "Neutral2", () => Neutral2.steer },
+			{ "Motorbike", () => MotorControl.steer },
+		};
+		foreach (KeyValuePair<string, Func<float>> car in steer)
+		{
+			Play.Level(car.Key == "Motorbike" ? 3 : 1);
+			foreach (string row in rows)
+			{
+				string[] r = row.Split(' ');
+				Play.Run("place " + car.Key + " 0 0.66 0 0", "enter " + car.Key + " " + r[0], "place " + car.Key + " 0 0.66 0 " + r[2], "stay " + car.Key + " " + r[1]);
+				Assert.True(float.Parse(r[3]) == car.Value(), car.Key + " " + row);
 			}
 		}
 	}
