@@ -911,6 +911,9 @@ public class PoliceBotControl : MonoBehaviour {
 					}
 				}
 			}
+			// The passing speed is the target's speed plus 4.
+			maxSpeed = BotControl.speed + 4;
+			maxGroundSpeed = BotControl.speed + 4;
 			// When the car is farther than 20 and nearer the target's rear than its front by more
 			// than 2, it has fallen behind and restarts the approach from the rear.
 			if (distance > 20)
@@ -922,9 +925,6 @@ public class PoliceBotControl : MonoBehaviour {
 					phase = 10;
 				}
 			}
-			// The passing speed is the target's speed plus 4.
-			maxSpeed = BotControl.speed + 4;
-			maxGroundSpeed = BotControl.speed + 4;
 			// Reaching either front corner within 4 starts phase 3.
 			if (distanceL2 < 4)
 			{
@@ -2545,16 +2545,16 @@ public class PoliceBotControl : MonoBehaviour {
 				if (trigger == 23)
 				{
 					steer = 0;
-					if (this.transform.eulerAngles.y < angle - 180 + ang)
+					if (this.transform.eulerAngles.y >= angle - 180 + ang)
 					{
-						if (this.transform.eulerAngles.y > angle + ang + o)
+						if (this.transform.eulerAngles.y < angle + ang - o)
 						{
-							steer = -1;
+							steer = 1;
 						}
 					}
-					if (this.transform.eulerAngles.y >= angle - 180 + ang || this.transform.eulerAngles.y < angle + ang - o)
+					if (this.transform.eulerAngles.y < angle - 180 + ang || this.transform.eulerAngles.y > angle + ang + o)
 					{
-						steer = 1;
+						steer = -1;
 					}
 				}
 			}
@@ -2578,16 +2578,16 @@ public class PoliceBotControl : MonoBehaviour {
 				if (trigger == 23)
 				{
 					steer = 0;
-					if (this.transform.eulerAngles.y < angle - 180 - ang)
+					if (this.transform.eulerAngles.y >= angle - 180 - ang)
 					{
-						if (this.transform.eulerAngles.y > angle - ang + o)
+						if (this.transform.eulerAngles.y < angle - ang - o)
 						{
-							steer = -1;
+							steer = 1;
 						}
 					}
-					if (this.transform.eulerAngles.y >= angle - 180 - ang || this.transform.eulerAngles.y < angle - ang - o)
+					if (this.transform.eulerAngles.y < angle - 180 - ang || this.transform.eulerAngles.y > angle - ang + o)
 					{
-						steer = 1;
+						steer = -1;
 					}
 				}
 			}
@@ -2596,16 +2596,16 @@ public class PoliceBotControl : MonoBehaviour {
 				if (trigger == 5)
 				{
 					steer = 0;
-					if (this.transform.eulerAngles.y > angle + 180 - ang)
+					if (this.transform.eulerAngles.y <= angle + 180 - ang)
 					{
-						if (this.transform.eulerAngles.y < angle - ang - o)
+						if (this.transform.eulerAngles.y > angle - ang + o)
 						{
-							steer = 1;
+							steer = -1;
 						}
 					}
-					if (this.transform.eulerAngles.y <= angle + 180 - ang || this.transform.eulerAngles.y > angle - ang + o)
+					if (this.transform.eulerAngles.y > angle + 180 - ang || this.transform.eulerAngles.y < angle - ang - o)
 					{
-						steer = -1;
+						steer = 1;
 					}
 				}
 				if (trigger == 24)
@@ -2648,7 +2648,7 @@ public class PoliceBotControl : MonoBehaviour {
 					{
 						steer = -1;
 					}
-					if (this.transform.eulerAngles.y >= 180 - ang - angle)
+					if (this.transform.eulerAngles.y >= angle - 180 - ang)
 					{
 						if (this.transform.eulerAngles.y < angle - ang - o)
 						{
@@ -2809,16 +2809,16 @@ public class PoliceBotControl : MonoBehaviour {
 				if (trigger == 7)
 				{
 					steer = 0;
-					if (this.transform.eulerAngles.y < angle - 180 + ang)
+					if (this.transform.eulerAngles.y >= angle - 180 + ang)
 					{
-						if (this.transform.eulerAngles.y > angle + ang + o)
+						if (this.transform.eulerAngles.y < angle + ang - o)
 						{
-							steer = -1;
+							steer = 1;
 						}
 					}
-					if (this.transform.eulerAngles.y >= angle - 180 + ang || this.transform.eulerAngles.y < angle + ang - o)
+					if (this.transform.eulerAngles.y < angle - 180 + ang || this.transform.eulerAngles.y > angle + ang + o)
 					{
-						steer = 1;
+						steer = -1;
 					}
 				}
 			}
@@ -2842,14 +2842,14 @@ public class PoliceBotControl : MonoBehaviour {
 				if (trigger == 7)
 				{
 					steer = 0;
-					if (this.transform.eulerAngles.y < angle - 180 - ang)
+					if (this.transform.eulerAngles.y >= angle - 180 - ang)
 					{
-						if (this.transform.eulerAngles.y > angle - ang + o)
+						if (this.transform.eulerAngles.y < angle - ang - o)
 						{
 							steer = 1;
 						}
 					}
-					if (this.transform.eulerAngles.y >= angle - 180 - ang || this.transform.eulerAngles.y < angle - ang - o)
+					if (this.transform.eulerAngles.y < angle - 180 - ang || this.transform.eulerAngles.y > angle - ang + o)
 					{
 						steer = -1;
 					}
@@ -2879,7 +2879,7 @@ public class PoliceBotControl : MonoBehaviour {
 					{
 						steer = -1;
 					}
-					if (this.transform.eulerAngles.y >= angle + 180 + ang)
+					if (this.transform.eulerAngles.y >= angle + 180 - ang)
 					{
 						if (this.transform.eulerAngles.y < 360 - ang + angle - o)
 						{
@@ -2908,14 +2908,14 @@ public class PoliceBotControl : MonoBehaviour {
 				if (trigger == 26)
 				{
 					steer = 0;
-					if (this.transform.eulerAngles.y < angle - 180 + ang)
+					if (this.transform.eulerAngles.y < angle + 180 + ang)
 					{
 						if (this.transform.eulerAngles.y > angle + ang + o)
 						{
 							steer = -1;
 						}
 					}
-					if (this.transform.eulerAngles.y >= angle - 180 + ang || this.transform.eulerAngles.y < angle + ang - o)
+					if (this.transform.eulerAngles.y >= angle + 180 + ang || this.transform.eulerAngles.y < angle + ang - o)
 					{
 						steer = 1;
 					}
@@ -3139,16 +3139,16 @@ public class PoliceBotControl : MonoBehaviour {
 				if (trigger == 11)
 				{
 					steer = 0;
-					if (this.transform.eulerAngles.y < angle - 180 + ang)
+					if (this.transform.eulerAngles.y >= angle - 180 + ang)
 					{
-						if (this.transform.eulerAngles.y > angle + ang + o)
+						if (this.transform.eulerAngles.y < angle + ang - o)
 						{
-							steer = -1;
+							steer = 1;
 						}
 					}
-					if (this.transform.eulerAngles.y >= angle - 180 + ang || this.transform.eulerAngles.y < angle + ang - o)
+					if (this.transform.eulerAngles.y < angle - 180 + ang || this.transform.eulerAngles.y > angle + ang + o)
 					{
-						steer = 1;
+						steer = -1;
 					}
 				}
 			}
@@ -3172,16 +3172,16 @@ public class PoliceBotControl : MonoBehaviour {
 				if (trigger == 11)
 				{
 					steer = 0;
-					if (this.transform.eulerAngles.y < angle - 180 - ang)
+					if (this.transform.eulerAngles.y >= angle - 180 - ang)
 					{
-						if (this.transform.eulerAngles.y > angle - ang + o)
+						if (this.transform.eulerAngles.y < angle - ang - o)
 						{
-							steer = -1;
+							steer = 1;
 						}
 					}
-					if (this.transform.eulerAngles.y >= angle - 180 - ang || this.transform.eulerAngles.y < angle - ang - o)
+					if (this.transform.eulerAngles.y < angle - 180 - ang || this.transform.eulerAngles.y > angle - ang + o)
 					{
-						steer = 1;
+						steer = -1;
 					}
 				}
 			}

@@ -62,6 +62,9 @@ public class PoliceBotControl1 : MonoBehaviour {
 		if(CarControl.win||Timer.loss){
 			maxSpeed=0;
 			maxGroundSpeed=0;
+			maxBackSpeed=0;
+			maxGroundBackSpeed=0;
+			accel=0;
 		}
 		// Update runs the whole bot each frame in a fixed order: detect travel direction, limit
 		// wheel torque, handle backing up, choose steer, then find the bearing to the player.
@@ -342,13 +345,13 @@ public class PoliceBotControl1 : MonoBehaviour {
 		// Near a slow player that is far off the heading, the car lowers its caps so it can turn.
 		// If the player is stopped within 5 units, the car backs away.
 		if((CarControl.speed<10)&&(distance<25)){
-			if(Mathf.Abs(angle-transform.eulerAngles.y)>60){
+			if(Mathf.Abs(Mathf.DeltaAngle(transform.eulerAngles.y,angle))>60){
 				maxSpeed = 20;
 				maxGroundSpeed=20;
 			}
 		}
 		if((CarControl.speed<2)&&(distance<10)){
-			if(Mathf.Abs(angle-transform.eulerAngles.y)>60){
+			if(Mathf.Abs(Mathf.DeltaAngle(transform.eulerAngles.y,angle))>60){
 				maxSpeed = 10;
 				maxGroundSpeed=10;
 			}
@@ -356,6 +359,8 @@ public class PoliceBotControl1 : MonoBehaviour {
 		if((CarControl.speed<2)&&(distance<5)){
 		back=true;
 		backCar=true;
+		xStop = transform.position.x;
+		zStop = transform.position.z;
 		}
 	}
 	

@@ -54,12 +54,15 @@ public class PoliceBotControl2 : MonoBehaviour
 	
 	void Update()
 	{
-		// On win or loss both speed caps drop to zero, so the cap checks below cut torque and
-		// brake the bot to a halt.
+		// On win or loss the speed caps, forward and reverse, and the drive drop to zero, so the
+		// cap checks below cut torque and brake the bot to a halt.
 		if (CarControl.win || Timer.loss)
 		{	
 			maxSpeed = 0;
 			maxGroundSpeed = 0;
+			maxBackSpeed = 0;
+			maxGroundBackSpeed = 0;
+			accel = 0;
 		}
 
         speedVectorX = rigidbody.velocity.x;
@@ -407,7 +410,7 @@ public class PoliceBotControl2 : MonoBehaviour
 		// to 10 when closer.
 		if (CarControl.speed < 10 && distance < 25) 
 		{
-				if (Mathf.Abs(angle - transform.eulerAngles.y) > 60)
+				if (Mathf.Abs(Mathf.DeltaAngle(transform.eulerAngles.y, angle)) > 60)
 				{
 					maxSpeed = 20;
 					maxGroundSpeed = 20;
@@ -417,7 +420,7 @@ public class PoliceBotControl2 : MonoBehaviour
 		
 		if (CarControl.speed < 2 && distance < 10) 
 		{
-				if (Mathf.Abs(angle - transform.eulerAngles.y) > 60)
+				if (Mathf.Abs(Mathf.DeltaAngle(transform.eulerAngles.y, angle)) > 60)
 				{
 					maxSpeed = 10;
 					maxGroundSpeed = 10;
@@ -430,6 +433,8 @@ public class PoliceBotControl2 : MonoBehaviour
 		{
 			back = true;
 			backCar = true;
+			xStop = transform.position.x;
+			zStop = transform.position.z;
 		}
 		
 	}

@@ -155,16 +155,24 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Lerps the short way round the circle.
+		/// The turn from current to target the short way round, in (-180, 180].
 		/// </summary>
-		public static float LerpAngle(float a, float b, float t)
+		public static float DeltaAngle(float current, float target)
 		{
-			float delta = Repeat(b - a, 360);
+			float delta = Repeat(target - current, 360);
 			if (delta > 180)
 			{
 				delta -= 360;
 			}
-			return a + delta * Clamp(t, 0, 1);
+			return delta;
+		}
+
+		/// <summary>
+		/// Lerps the short way round the circle.
+		/// </summary>
+		public static float LerpAngle(float a, float b, float t)
+		{
+			return a + DeltaAngle(a, b) * Clamp(t, 0, 1);
 		}
 
 		public static float MoveTowards(float current, float target, float maxDelta)

@@ -159,11 +159,29 @@ public class LevelJobTests
 		Play.Run("axis 1", "velocity Police1 0 0 30", "frames 1", "enter Police1 Edge", "frames 1");
 		Assert.Equal("Health: 94%", Play.Text("Health"));
 
+		Play.Run("place Player 20 -0.02 -27 0", "place Police1 20 0.66 -30 0", "velocity Police1 0 0 -3", "place Police2 20 0.66 -24 180", "velocity Police2 0 0 3", "frames 4");
+		Assert.True(Drive("Police1") < 0 && Drive("Police2") < 0);
+
 		Play.Run("frames 12300");
 		Assert.True(Timer.loss);
 		Assert.Equal("YOU WIN!!!", Play.Text("EndGame"));
 		Assert.Equal("Next quest has been available.", Play.Text("NextQuest"));
 		Assert.Equal(3, PlayerPrefs.GetInt("acc"));
+	}
+
+	/// <summary>
+	/// The motor torque on the car's front left wheel: below 0 while it reverses.
+	/// </summary>
+	private static float Drive(string car)
+	{
+		foreach (GameObject o in Host.Objects)
+		{
+			if (o.name == "CFL" && o.transform.parent.name == car)
+			{
+				return o.GetComponent<WheelCollider>().motorTorque;
+			}
+		}
+		return 0;
 	}
 
 	[Fact]

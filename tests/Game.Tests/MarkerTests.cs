@@ -50,8 +50,8 @@ public class MarkerTests
 		};
 		Dictionary<string, Func<float>> steer = new Dictionary<string, Func<float>>
 		{
-			{ "Bot", () => BotControl.steer }, { "Neutral1", () => Neutral1.steer }, { "Neutral2", () => Neutral2.steer },
-			{ "Motorbike", () => MotorControl.steer },
+			{ "Bot", () => BotControl.steer }, { "Police", () => PoliceBotControl.steer }, { "Neutral1", () => Neutral1.steer },
+			{ "Neutral2", () => Neutral2.steer }, { "Motorbike", () => MotorControl.steer },
 		};
 		foreach (KeyValuePair<string, Func<float>> car in steer)
 		{
