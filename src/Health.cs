@@ -36,14 +36,15 @@ public class Health : MonoBehaviour
 			
 			guiText.fontSize = 40; //Set the font size
 			
-			// Keeps a small positive health from rounding to 0%. For example, 0.4 becomes 1 and
-			// shows as "1%".
+			// Keeps a small positive health from showing as 0%. For example, 0.4 shows as "1%";
+			// the health itself stays 0.4.
+			float shown = CarControl.health;
 			if (CarControl.health > 0 && CarControl.health < 1)
 			{
-				CarControl.health = 1;	
+				shown = 1;	
 			}
 			
-			guiText.text = "Health: " + Mathf.Round(CarControl.health) + "%"; //Show the health at the Gui text
+			guiText.text = "Health: " + Mathf.Round(shown) + "%"; //Show the health at the Gui text
 		}
 		
 		if(CarControl.lvl == 3 || CarControl.lvl == 6)
@@ -67,12 +68,13 @@ public class Health : MonoBehaviour
 			
 			guiText.fontSize = 40; //Set the font size
 			
+			float shown = MotorBehaviour.health;
 			if (MotorBehaviour.health > 0 && MotorBehaviour.health <1)
 			{
-				MotorBehaviour.health = 1;	
+				shown = 1;	
 			}
 			
-			guiText.text = "Health: " + Mathf.Round(MotorBehaviour.health) + "%"; //Show the health at the Gui text
+			guiText.text = "Health: " + Mathf.Round(shown) + "%"; //Show the health at the Gui text
 		}
 		
 		// Checked last so hiding the menu blanks the text even after a level branch has written

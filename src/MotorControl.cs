@@ -146,9 +146,9 @@ public class MotorControl : MonoBehaviour
 	{
 		// The centre of mass moves back as throttle increases.
 		rigidbody.centerOfMass = new Vector3 (-accel/10, -0.2f, 0f);
-		// eulerAngles.z is reported in the range 0 to 360. Any roll above 10, including a small
-		// left roll read as about 350, is reset to upright.
-		if(Mathf.Abs(transform.eulerAngles.z) > 10)
+		// eulerAngles.z is reported in the range 0 to 360, so the roll is measured the short way
+		// from upright: a lean of more than 10 either way is reset, a left lean read as 355 is not.
+		if(Mathf.Abs(Mathf.DeltaAngle(0, transform.eulerAngles.z)) > 10)
 		{
 			transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, 0f);
 		}

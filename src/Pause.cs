@@ -177,20 +177,31 @@ public class Pause : MonoBehaviour
 			}
 			else //в противном случае
 			{
-				Time.timeScale = 1;	
-				audio1.audio.Play();
-				
-				// After a win or loss the race clips stay silent on resume, and only audio1 and,
-				// if enabled, the music come back.
-				if (!CarControl.win && !Timer.loss) //если в данный момент игрок еще не выиграл и не проиграл
+				// Before Go the level stays frozen and silent: the Go phase starts time and sound.
+				if (!start0)
 				{
-					audio2.audio.Play();
-					audio4.audio.Play();
-				}
-				
-				if (music)
-				{
-					audio3.audio.Play();
+					Time.timeScale = 1;	
+					audio1.audio.Play();
+					
+					// After a win or loss the race clips stay silent on resume, and only audio1 and,
+					// if enabled, the music come back. Otherwise audio2 comes back once the race has
+					// started, and the siren audio4 once it has sounded.
+					if (!CarControl.win && !Timer.loss) //если в данный момент игрок еще не выиграл и не проиграл
+					{
+						if (!start)
+						{
+							audio2.audio.Play();
+						}
+						if (startSiren)
+						{
+							audio4.audio.Play();
+						}
+					}
+					
+					if (music)
+					{
+						audio3.audio.Play();
+					}
 				}
 				
 				pause = false;

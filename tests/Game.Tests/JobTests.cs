@@ -188,6 +188,10 @@ public class LevelJobTests
 	public void DestroyBikeFollowsMarkersShiftsAndFallsToEdgeHits()
 	{
 		Play.Race(3);
+		Play.Run("axis 1", "velocity Motorbike 0 0 50", "enter Motorbike Triggerl6", "frames 10");
+		Assert.InRange(GameObject.Find("Motorbike").transform.eulerAngles.z, 345, 355);
+
+		Play.Race(3);
 		Play.Run("axis 1", "enter Motorbike Triggerl2", "frames 3");
 		Assert.Equal(-1, MotorControl.steer);
 
@@ -223,14 +227,20 @@ public class LevelJobTests
 	[Fact]
 	public void PausePauseButtonResumeMusicMainMenuAndTheEndMenu()
 	{
-		Play.Race(1);
-		Play.Run("tap pause");
+		Play.Level(1);
+		Play.Run("tap pause", "click 1", "frames 1");
+		Assert.False(Pause.pause);
+		Assert.Equal(0, Time.timeScale);
+		Assert.False(Play.Get<AudioSource>("Player").isPlaying);
+
+		Play.Run("tap Go", "frames 1", "tap pause");
 		Assert.True(Pause.pause);
 		Assert.Equal(0, Time.timeScale);
 		Play.Run("click 2", "click 1", "frames 1");
 		Assert.False(Pause.pause);
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Play.Get<AudioSource>("audio3").isPlaying);
+		Assert.False(Play.Get<AudioSource>("audio2").isPlaying || Play.Get<AudioSource>("audio4").isPlaying);
 		Play.Run("key Escape 1", "click 2", "key Escape 1");
 		Assert.True(Play.Get<AudioSource>("audio3").isPlaying);
 		Play.Run("frames 1", "key Escape 1", "click 5", "frames 1");

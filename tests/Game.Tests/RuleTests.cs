@@ -132,8 +132,13 @@ public class RuleTests
 		CarControl.health = 0.4f;
 		Play.Run("frames 1");
 		Assert.Equal("Health: 1%", Play.Text("Health"));
+		Assert.Equal(0.4f, CarControl.health);
 
 		Play.Level(3);
+		MotorBehaviour.health = 0.4f;
+		Play.Run("frames 1");
+		Assert.Equal("Health: 1%", Play.Text("Health"));
+		Assert.Equal(0.4f, MotorBehaviour.health);
 		MotorBehaviour.health = -3;
 		Play.Run("frames 1");
 		Assert.Equal("Health: 0%", Play.Text("Health"));
