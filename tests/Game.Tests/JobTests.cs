@@ -169,21 +169,6 @@ public class LevelJobTests
 		Assert.Equal(3, PlayerPrefs.GetInt("acc"));
 	}
 
-	/// <summary>
-	/// The motor torque on the car's front left wheel: below 0 while it reverses.
-	/// </summary>
-	private static float Drive(string car)
-	{
-		foreach (GameObject o in Host.Objects)
-		{
-			if (o.name == "CFL" && o.transform.parent.name == car)
-			{
-				return o.GetComponent<WheelCollider>().motorTorque;
-			}
-		}
-		return 0;
-	}
-
 	[Fact]
 	public void DestroyBikeFollowsMarkersShiftsAndFallsToEdgeHits()
 	{
@@ -297,5 +282,20 @@ public class LevelJobTests
 		Assert.Equal("Now you yourself can verify it.", Play.Text("Quest2"));
 		Play.Run("tap Go");
 		Assert.Equal("", Play.Text("Quest3"));
+	}
+
+	/// <summary>
+	/// The motor torque on the car's front left wheel: below 0 while it reverses.
+	/// </summary>
+	private static float Drive(string car)
+	{
+		foreach (GameObject o in Host.Objects)
+		{
+			if (o.name == "CFL" && o.transform.parent.name == car)
+			{
+				return o.GetComponent<WheelCollider>().motorTorque;
+			}
+		}
+		return 0;
 	}
 }
