@@ -1876,7 +1876,6 @@ public class MotorBehaviour : MonoBehaviour {
 		}
 
 		
-		#region lot13
 		if (coll.gameObject.name == "Cube27")
 		{
 			
@@ -2219,8 +2218,6 @@ public class MotorBehaviour : MonoBehaviour {
 				}
 			}
 		}
-		#endregion
-		#region lot14
 		if (coll.gameObject.name == "Cube14")
 		{
 			
@@ -2639,7 +2636,6 @@ public class MotorBehaviour : MonoBehaviour {
 					}
 				}
 			}
-		#endregion
 			
 		
 		}
