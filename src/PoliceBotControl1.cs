@@ -138,7 +138,7 @@ public class PoliceBotControl1 : MonoBehaviour {
 			accel = -23;
 		}
 		// A height within -0.010..+0.019 of yb counts as the asphalt level, where the lower ground
-		// speed caps apply. Jumping to budet skips the normal torque setup, so the brake torque of
+		// speed caps apply. Jumping to speedCaps skips the normal torque setup, so the brake torque of
 		// 60 stays applied.
 		if(transform.position.y > yb-0.010){
 			if((transform.position.y < yb + 0.019)&&(speed>maxGroundSpeed)&&(direction==1)){
@@ -146,7 +146,7 @@ public class PoliceBotControl1 : MonoBehaviour {
 				CFL.GetComponent<WheelCollider>().motorTorque = 0;
 				CFR.GetComponent<WheelCollider>().brakeTorque = 60;
 				CFL.GetComponent<WheelCollider>().brakeTorque = 60;
-				goto budet;
+				goto speedCaps;
 			}
 		}
 		if(transform.position.y > yb-0.010){
@@ -155,7 +155,7 @@ public class PoliceBotControl1 : MonoBehaviour {
 				CFL.GetComponent<WheelCollider>().motorTorque = 0;
 				CFR.GetComponent<WheelCollider>().brakeTorque = 60;
 				CFL.GetComponent<WheelCollider>().brakeTorque = 60;
-				goto budet;
+				goto speedCaps;
 			}
 		}
 		// Reverse and standstill use 1/1.2 of the forward torque.
@@ -169,7 +169,7 @@ public class PoliceBotControl1 : MonoBehaviour {
 		}
 		CFR.GetComponent<WheelCollider>().brakeTorque = 0;
 		CFL.GetComponent<WheelCollider>().brakeTorque = 0;
-		budet:
+		speedCaps:
 		if((direction==1)&&(speed>maxSpeed)){
 			//если едем вперед, да еще и с максимальной скоростью:
 			CFR.GetComponent<WheelCollider>().motorTorque = 0;
