@@ -49,7 +49,7 @@ public class Pause : MonoBehaviour
 	private float fHeight;
 	
 	private bool resume;
-	private bool k;
+	private bool pausePressed;
 	
 	public static bool start = true;
 	public static bool start0 = true;
@@ -156,12 +156,12 @@ public class Pause : MonoBehaviour
 		// Resume item.
 		if (!pause && p.IsDownPressed()) //если не на паузе и нажата кнопка "пауза", сработает меню
 		{
-			k = true;
+			pausePressed = true;
 		}
 		
 		// One branch serves Escape, the pause button and Resume: it flips whatever state pause is
 		// in now. Resume is a request raised in OnGUI and carried out here on the next Update.
-		if (Input.GetKeyDown(KeyCode.Escape) || k || resume) //если нажат "Esc" или нажата кнопка "пауза" или надо возобновить игру
+		if (Input.GetKeyDown(KeyCode.Escape) || pausePressed || resume) //если нажат "Esc" или нажата кнопка "пауза" или надо возобновить игру
 		{
 			if (!pause) //если игра не на паузе
 			{
@@ -173,7 +173,7 @@ public class Pause : MonoBehaviour
 				
 				pause = true;
 				
-				k = false;
+				pausePressed = false;
 			}
 			else //в противном случае
 			{
@@ -276,7 +276,7 @@ public class Pause : MonoBehaviour
 				Timer.bot = true;
 				
 				resume = false;
-				k = false;
+				pausePressed = false;
 				pause = false;
 				loss = false;
 				hide = false;
@@ -343,7 +343,7 @@ public class Pause : MonoBehaviour
 				Timer.bot = true;
 				
 				resume = false;
-				k = false;
+				pausePressed = false;
 				pause = false;
 				loss = false;
 				hide = false;
@@ -417,7 +417,7 @@ public class Pause : MonoBehaviour
 				Timer.bot = true;
 				
 				resume = false;
-				k = false;
+				pausePressed = false;
 				pause = false;
 				loss = false;
 				hide = false;
@@ -483,7 +483,7 @@ public class Pause : MonoBehaviour
 				Timer.bot = true;
 				
 				resume = false;
-				k = false;
+				pausePressed = false;
 				pause = false;
 				loss = false;
 				hide = false;

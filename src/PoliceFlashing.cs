@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class PoliceFlashing : MonoBehaviour
 {
-	private bool i = false;
+	private bool redOn = false;
 	void Start()
 	{
 	}
@@ -98,15 +98,15 @@ public class PoliceFlashing : MonoBehaviour
 		// The lights only alternate once CarControl.start is set.
 		if (CarControl.start)
 		{
-			if (i) 
+			if (redOn) 
 			{
-				i = false;
+				redOn = false;
 			}
 			else
 			{
-				i = true;
+				redOn = true;
 			}
-			if (i)
+			if (redOn)
 			{
 				if (gameObject.name == "Redlight") light.intensity = 8;
 				if (gameObject.name == "Bluelight") light.intensity = 0;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class PoliceFlashing2 : MonoBehaviour
 {
-	private bool i = false;
+	private bool redOn = false;
 	void Start()
 	{
 	}
@@ -29,15 +29,15 @@ public class PoliceFlashing2 : MonoBehaviour
 	{
 		if (CarControl.start)
 		{
-			if (i) 
+			if (redOn) 
 			{
-				i = false;
+				redOn = false;
 			}
 			else
 			{
-				i = true;
+				redOn = true;
 			}
-			if (i)
+			if (redOn)
 			{
 				if (gameObject.name == "Redlight2") light.intensity = 8;
 				if (gameObject.name == "Bluelight2") light.intensity = 0;
