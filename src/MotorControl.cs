@@ -280,8 +280,7 @@ public class MotorControl : MonoBehaviour
 
 		if (audioSource != null) {
 			// Pitch is 1 at idle RPM and 2 at shiftUpRPM, limited to the range 1 to 10.
-			var newPitch =  Mathf.Clamp(1+((motorRPM-idleRPM)/(shiftUpRPM-idleRPM)*1.0f),1,10);
-			audioSource.pitch = newPitch;
+			audioSource.pitch = Mathf.Clamp(1+(motorRPM-idleRPM)/(shiftUpRPM-idleRPM),1,10);
 			// Volume rises by 0.02 per physics step until it reaches 1.
 			audioSource.volume = Mathf.MoveTowards(audioSource.volume, 1f, 0.02f);
 		}

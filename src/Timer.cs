@@ -65,7 +65,6 @@ public class Timer : MonoBehaviour
 	
 	void OnGUI()
 	{
-		Color color = Color.green;
-		GUI.color = color;
+		GUI.color = Color.green;
 	}
 }
