@@ -23,7 +23,7 @@ public class MotorControl : MonoBehaviour
 		if (!wheel)
 			throw new System.Exception("wheel not connected to script!");
 
-		var j = new WheelData();
+		var data = new WheelData();
 		var go = new GameObject("WheelCollider");
 		// Pass on properties to collider
 		go.transform.parent = transform;
@@ -42,16 +42,16 @@ public class MotorControl : MonoBehaviour
 		Destroy(wheel.transform.GetComponent<WheelCollider>());
 		col.motorTorque = 0;
 
-		j.transform = wheel;
-		j.axle = axle;
-		j.curY = curY;
-		j.go = go;
-		j.col = col;
-		j.startPos = axle.transform.localPosition;
-		j.maxSteer = maxSteer;
-		j.motor = motor;
+		data.transform = wheel;
+		data.axle = axle;
+		data.curY = curY;
+		data.go = go;
+		data.col = col;
+		data.startPos = axle.transform.localPosition;
+		data.maxSteer = maxSteer;
+		data.motor = motor;
 
-		return j;
+		return data;
 	}
 	void Start()
 	{
@@ -241,14 +241,14 @@ public class MotorControl : MonoBehaviour
 		
 		// Each table entry covers 250 RPM, so 1800 RPM gives index 7, which is full efficiency
 		// (1.0). The index is kept within 0 to 21.
-		int index2 = (int) (motorRPM / efficiencyTableStep);
-		if (index2 >= efficiencyTable.Length)
-			index2 = efficiencyTable.Length - 1;
+		int index = (int) (motorRPM / efficiencyTableStep);
+		if (index >= efficiencyTable.Length)
+			index = efficiencyTable.Length - 1;
 
-		if (index2 < 0)
-			index2 = 0;
+		if (index < 0)
+			index = 0;
 
-		float newTorque = torque * gears[currentGear] * efficiencyTable[index2];
+		float newTorque = torque * gears[currentGear] * efficiencyTable[index];
 
 
 		
