@@ -367,7 +367,6 @@ public class CarControl : MonoBehaviour
             if (gear) accel = 1;
             if (!gear) accel = -1;
         }
-        #region          
         if (brakeBut.IsPressed())
         {
             brake = true;
@@ -395,7 +394,6 @@ public class CarControl : MonoBehaviour
                 swCamera = 0;
             }
         }
-        #endregion
 
         if (lvl == 1 || lvl == 3 || lvl == 4 || lvl == 6)
         {
